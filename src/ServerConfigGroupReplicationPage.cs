@@ -1,5 +1,4 @@
 using MySql.Installer.Core.Classes;
-using MySql.Installer.Core.Controllers;
 using MySql.Installer.Core.Controls;
 using MySql.Installer.Core.Enums;
 using MySql.Installer.Core.MySqlShell;

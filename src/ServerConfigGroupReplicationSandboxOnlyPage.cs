@@ -1,14 +1,11 @@
  using MySql.Installer.Core.Classes;
 using MySql.Installer.Core.Classes.MySQL;
-using MySql.Installer.Core.Controllers;
 using MySql.Installer.Core.Enums;
 using MySql.Installer.Core.MySqlShell;
 using MySql.Installer.Core.Wizard;
 using MySql.Installer.Dialogs;
 using MySql.Installer.Plugins.Properties;
-using MySql.Installer.Resources;
 using MySql.Utility.Classes;
-using MySql.Utility.Classes.Logging;
 using MySql.Utility.Forms;
 using System;
 using System.ComponentModel;
