@@ -39,11 +39,11 @@ namespace MySql.Installer.Plugins.Server
       // Select the seed instance host among the local IP addresses in the list.
       HostAddressComboBox.SelectedIndex =
         HostAddressComboBox.FindStringExact(_controller.Settings.InnoDbClusterSeedInstanceHost);
-      // Defaults apply only when no value is saved yet, so text entered on an earlier visit
-      // survives going back and forth.
-      ClusterNameTextBox.Text = _controller.Settings.InnoDbClusterName ?? "myCluster";
+      // Defaults apply only when no value is saved yet (the High Availability page resets it to
+      // empty), so text entered on an earlier visit survives going back and forth.
+      ClusterNameTextBox.Text = string.IsNullOrEmpty(_controller.Settings.InnoDbClusterName) ? "myCluster" : _controller.Settings.InnoDbClusterName;
       ClusterAdminUsernameTextBox.Text =
-        _controller.Settings.InnoDbClusterUsername ?? "ic";
+        string.IsNullOrEmpty(_controller.Settings.InnoDbClusterUsername) ? "ic" : _controller.Settings.InnoDbClusterUsername;
       // A missing server id shows as 1; Next parses whatever text is here, so this box must never
       // be left empty.
       ServerIdTextBox.Text = _controller.Settings.ServerId != null
