@@ -21,5 +21,16 @@ namespace ServerConfigWizard.Tests
         Assert.IsType<ServerConfigGroupReplicationPage>(wizard.Window.CurrentPage);
       }
     }
+
+    [Fact]
+    public void AFirstConfigurationNeverShowsThePage()
+    {
+      using (var wizard = new WizardDriver())
+      {
+        wizard.Next();
+        Assert.IsType<ServerConfigLocalMachinePage>(wizard.Window.CurrentPage);
+        Assert.True(wizard.Controller.Pages.OfType<ServerReconfigClusterInstancePage>().Single().PageVisible);
+      }
+    }
   }
 }
