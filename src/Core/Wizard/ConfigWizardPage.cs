@@ -52,6 +52,7 @@ namespace MySql.Installer.Core.Wizard
     /// <summary>
     /// Gets a value indicating whether the wizard can move on from this page: no text box or combo box on it shows a validation error.
     /// </summary>
+    /// <remarks>The controls are listed before they are read: under Mono the error provider adds its own icon controls to the page as it reads them.</remarks>
     public virtual bool NextOk => AllControls(this).Where(control => control is TextBoxBase || control is ComboBox).ToList().All(control => string.IsNullOrEmpty(ValidationsErrorProvider.GetError(control)));
 
     /// <summary>
