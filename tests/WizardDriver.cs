@@ -20,7 +20,7 @@ namespace ServerConfigWizard.Tests
     /// <summary>
     /// The port of the MariaDB server that the test run starts, standing in for the local server and a cluster's seed.
     /// </summary>
-    public static readonly uint ServerPort = uint.Parse(Environment.GetEnvironmentVariable("MYSQL_TCP_PORT") ?? "3306");
+    public static readonly uint ServerPort = new ServerSettings().Port;
 
     public WizardDriver(params string[] args) : this(Program.CreateController(args))
     {

@@ -94,7 +94,6 @@ namespace MySql.Installer.Core.Wizard
     /// </summary>
     protected ErrorProviderProperties ErrorProperties { get; }
 
-
     /// <summary>
     /// Performs page-specific operations when the wizard shows the page.
     /// </summary>
