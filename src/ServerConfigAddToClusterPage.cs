@@ -244,8 +244,12 @@ namespace MySql.Installer.Plugins.Server
     {
       var errorMessage = base.ValidateFields();
       // Trimming writes back into the control, so the value saved in Next has no surrounding
-      // spaces.
-      ErrorProviderControl.Text = ErrorProviderControl.Text.Trim();
+      // spaces. The password is kept as typed.
+      if (ErrorProviderControl != ClusterAdminPasswordTextBox)
+      {
+        ErrorProviderControl.Text = ErrorProviderControl.Text.Trim();
+      }
+
       var reconfigureConnectionParameters = false;
       switch (ErrorProviderControl.Name)
       {

@@ -152,8 +152,12 @@ namespace MySql.Installer.Plugins.Server
       var errorMessage = base.ValidateFields();
 
       // Trimming writes back into the control, so the text saved by Next matches the text that was
-      // validated.
-      ErrorProviderControl.Text = ErrorProviderControl.Text.Trim();
+      // validated. Passwords are kept as typed.
+      if (ErrorProviderControl != ClusterAdminPasswordTextBox && ErrorProviderControl != ClusterAdminRepeatPasswordTextbox)
+      {
+        ErrorProviderControl.Text = ErrorProviderControl.Text.Trim();
+      }
+
       switch (ErrorProviderControl.Name)
       {
         case "ClusterNameTextBox":

@@ -67,6 +67,8 @@ namespace ServerConfigWizard.Tests
       {
         Assert.Equal("Access denied: the user name or the password is wrong.", TestConnection(wizard, "127.0.0.1", WizardDriver.ServerPort, "wrong"));
         Assert.False(wizard.NextButton.Enabled);
+        Assert.Equal("Access denied: the user name or the password is wrong.", TestConnection(wizard, "127.0.0.1", WizardDriver.ServerPort, " Cluster-Pass1"));
+        Assert.False(wizard.NextButton.Enabled);
         Assert.Equal("No server accepts connections at this address and port.", TestConnection(wizard, "127.0.0.1", 1, "Cluster-Pass1"));
         Assert.False(wizard.NextButton.Enabled);
         Assert.Equal("The host name cannot be resolved.", TestConnection(wizard, "seed.invalid", WizardDriver.ServerPort, "Cluster-Pass1"));

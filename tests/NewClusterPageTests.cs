@@ -32,15 +32,15 @@ namespace ServerConfigWizard.Tests
         Assert.NotNull(address);
         wizard.Type("ClusterNameTextBox", " prodCluster ");
         wizard.Type("ClusterAdminUsernameTextBox", "clusteradmin");
-        wizard.Type("ClusterAdminPasswordTextBox", "Cluster-Pass1");
-        wizard.Type("ClusterAdminRepeatPasswordTextbox", "Cluster-Pass1");
+        wizard.Type("ClusterAdminPasswordTextBox", " Cluster-Pass1 ");
+        wizard.Type("ClusterAdminRepeatPasswordTextbox", " Cluster-Pass1 ");
         wizard.Type("ServerIdTextBox", "7");
         wizard.Next();
 
         var settings = wizard.Controller.Settings;
         Assert.Equal("prodCluster", settings.InnoDbClusterName);
         Assert.Equal("clusteradmin", settings.InnoDbClusterUsername);
-        Assert.Equal("Cluster-Pass1", settings.InnoDbClusterPassword);
+        Assert.Equal(" Cluster-Pass1 ", settings.InnoDbClusterPassword);
         Assert.Equal(address, settings.ReportHost);
         Assert.Equal(address, settings.InnoDbClusterSeedInstanceHost);
         Assert.Equal(7u, settings.ServerId);
