@@ -136,8 +136,10 @@ namespace MySql.Installer.Plugins.Server
         return;
       }
 
-      // Enable / Disable cluster options.
+      // Enable / Disable cluster options; the diagram panel, disabled while a cluster option was
+      // checked, is enabled again for Standalone.
       InnoDbClusterOptionsPanel.Enabled = InnoDbClusterRadioButton.Checked;
+      InnoDbClusterDiagramPanel.Enabled = !InnoDbClusterRadioButton.Checked;
       UpdateSettings();
     }
 
