@@ -77,8 +77,7 @@ namespace MySql.Installer.Plugins.Server
       {
         // Any cluster type other than Standalone or Sandbox leaves the designer default, which
         // checks the standalone button.
-        var innoDbClusterType = _controller.Settings.InnoDbClusterType;
-        switch (innoDbClusterType)
+        switch (_controller.Settings.InnoDbClusterType)
         {
           case InnoDbClusterType.Standalone:
             StandaloneServerRadioButton.Checked = true;
@@ -156,8 +155,7 @@ namespace MySql.Installer.Plugins.Server
     {
       // Anything not standalone is saved as Sandbox; NextOk has already made sure one of the two
       // buttons is checked.
-      var clusterType = StandaloneServerRadioButton.Checked ? InnoDbClusterType.Standalone : InnoDbClusterType.Sandbox;
-      _controller.Settings.InnoDbClusterType = clusterType;
+      _controller.Settings.InnoDbClusterType = StandaloneServerRadioButton.Checked ? InnoDbClusterType.Standalone : InnoDbClusterType.Sandbox;
       // The cluster type must be stored before this call so the config steps are rebuilt for the
       // new choice.
       _controller.UpdateInnoDbClusterConfigSteps(false);
@@ -222,8 +220,7 @@ namespace MySql.Installer.Plugins.Server
       // skipped.
       if (!Win32.Is64BitOs)
       {
-        var dialogProperties = InfoDialogProperties.GetWarningDialogProperties(Properties.Resources.InnoDbClusterConfigurationText, Properties.Resources.InnoDbClusterConfiguration32BitErrorDetailText);
-        InfoDialog.ShowDialog(dialogProperties);
+        InfoDialog.ShowDialog(InfoDialogProperties.GetWarningDialogProperties(Properties.Resources.InnoDbClusterConfigurationText, Properties.Resources.InnoDbClusterConfiguration32BitErrorDetailText));
         return;
       }
 
