@@ -183,12 +183,10 @@ namespace MySql.Installer.Plugins.Server
     private void TestSeedInstanceConnectionButton_Click(object sender, EventArgs e)
     {
       Cursor = Cursors.WaitCursor;
-      Role userRole = null;
-      ConnectionResultType connectionResult;
-      var user = new ServerUser(ClusterAdminUserNameTextBox.Text, ClusterAdminPasswordTextBox.Text, _controller.Settings.DefaultAuthenticationPlugin, SeedInstanceAddressTextBox.Text, userRole);
+      var user = new ServerUser(ClusterAdminUserNameTextBox.Text, ClusterAdminPasswordTextBox.Text, _controller.Settings.DefaultAuthenticationPlugin, SeedInstanceAddressTextBox.Text, null);
       var serverInstance = new MySqlServerInstance(Convert.ToUInt32(SeedInstancePortTextBox.Text), user);
       // The first attempt uses the address as typed.
-      connectionResult = serverInstance.CanConnect();
+      var connectionResult = serverInstance.CanConnect();
       // When the name cannot be resolved, the test retries once with the IPv4 address resolved
       // locally, provided one is found.
       if (connectionResult == ConnectionResultType.UnknownHost)
@@ -280,8 +278,7 @@ namespace MySql.Installer.Plugins.Server
         case "ServerIdTextBox":
           // The server id is checked by a new instance built on the current controller each time
           // it is validated.
-          var validationInstance = new LocalServerInstance(_controller);
-          errorMessage = validationInstance.ValidateServerId(ServerIdTextBox.Text);
+          errorMessage = new LocalServerInstance(_controller).ValidateServerId(ServerIdTextBox.Text);
           break;
       }
 

@@ -184,8 +184,7 @@ namespace MySql.Installer.Plugins.Server
         case "ServerIdTextBox":
           // The server id is checked against the instance being configured, so a new instance
           // object is built from the controller on each check.
-          var instance = new LocalServerInstance(_controller);
-          errorMessage = instance.ValidateServerId(ServerIdTextBox.Text);
+          errorMessage = new LocalServerInstance(_controller).ValidateServerId(ServerIdTextBox.Text);
           break;
       }
 
